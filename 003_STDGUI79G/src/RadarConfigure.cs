@@ -1,0 +1,15 @@
+using AzimuthStaticHeatmap;
+using RadarDataRaw;
+
+namespace STD_GUI_79G
+{
+    /// <summary>
+    /// Holds no state, and its constructor does nothing.
+    /// </summary>
+    internal class RadarConfigure
+    {
+        public RadarConfigure()
+        {
+        }
+    }
+}
