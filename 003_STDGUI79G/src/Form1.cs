@@ -32,7 +32,7 @@ namespace STD_GUI_79G {
         }
 
         private void Form1_Load(object sender, EventArgs e) {
-            sCurrentDir = Directory.GetCurrentDirectory().ToLower();
+            sCurrentDir = Directory.GetCurrentDirectory();
 
             initStart();
 
@@ -72,13 +72,13 @@ namespace STD_GUI_79G {
         }
 
         private void initStart() {
-            string confDir = sCurrentDir + "\\setting";
+            string confDir = Path.Combine(sCurrentDir, "setting");
             if (!Directory.Exists(confDir)) {
                 Directory.CreateDirectory(confDir);
             }
 
             XmlInitSet xmlInitSet = new XmlInitSet();
-            sInitFilePath = sCurrentDir + "\\setting\\init.xml";
+            sInitFilePath = Path.Combine(sCurrentDir, "setting", "init.xml");
             // A missing or unreadable settings file leaves the defaults in place; read errors are
             // swallowed.
             if (File.Exists(sInitFilePath)) {
@@ -103,7 +103,7 @@ namespace STD_GUI_79G {
         }
 
         private void restoreSettingData() {
-            string[] cfgFiles = Directory.GetFiles(@".\", "*.cfg");
+            string[] cfgFiles = Directory.GetFiles(".", "*.cfg");
             serialSearch();
         }
 
@@ -509,17 +509,17 @@ namespace STD_GUI_79G {
         private void make1SceneCsv() {
 
             #region filename
-            string nowffile = "data\\";
+            string nowffile = "data";
 
             DateTime dt = DateTime.Now;
             // The time stamp has second resolution, so two saves in the same second share a folder
             // and, since the writer appends, the same file.
             string nowTime = dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00") + "_" + dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00");
-            nowffile = nowffile + "\\" + nowTime;
+            nowffile = Path.Combine(nowffile, nowTime);
             if (!Directory.Exists(nowffile)) {
                 Directory.CreateDirectory(nowffile);
             }
-            nowffile = nowffile + "\\" + nowTime;
+            nowffile = Path.Combine(nowffile, nowTime);
 
             nowffile = nowffile + "_1.csv";
             #endregion
@@ -625,15 +625,15 @@ namespace STD_GUI_79G {
             // The button toggles recording; each new recording gets a fresh time-stamped folder
             // and .bin name.
             if (!dataProc.IsDataSave) {
-                string nowffile = "data\\";
+                string nowffile = "data";
 
                 DateTime dt = DateTime.Now;
                 string nowTime = dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00") + "_" + dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00");
-                nowffile = nowffile + "\\" + nowTime;
+                nowffile = Path.Combine(nowffile, nowTime);
                 if (!Directory.Exists(nowffile)) {
                     Directory.CreateDirectory(nowffile);
                 }
-                nowffile = nowffile + "\\" + nowTime;
+                nowffile = Path.Combine(nowffile, nowTime);
 
                 nowffile = nowffile + ".bin";
 

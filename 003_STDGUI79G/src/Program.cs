@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using AzimuthStaticHeatmap;
-using RadarDataRaw;
 
 namespace STD_GUI_79G
 {

@@ -1,5 +1,4 @@
 using AzimuthStaticHeatmap;
-using RadarDataRaw;
 
 namespace STD_GUI_79G
 {

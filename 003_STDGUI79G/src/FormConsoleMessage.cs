@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+
+namespace STD_GUI_79G
+{
+    /// <summary>
+    /// コマンドファイル送信中のデバイスの応答を表示する
+    /// </summary>
+    public partial class FormConsoleMessage : Form
+    {
+        public FormConsoleMessage()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 応答を追加して すぐに再描画する (送信は UI スレッドで行われるため)
+        /// </summary>
+        public void setMessage(string s)
+        {
+            textBoxMessage.AppendText(s);
+            textBoxMessage.Refresh();
+        }
+    }
+}

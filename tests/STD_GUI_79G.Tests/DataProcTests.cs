@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace STD_GUI_79G.Tests
+{
+    public class DataProcTests
+    {
+        private readonly Setparam setparam = new Setparam();
+        private readonly DataProc dataProc = new DataProc();
+        private readonly List<double[][]> heatmaps = new List<double[][]>();
+        private readonly List<uint> frameNumbers = new List<uint>();
+
+        // Joined as Form1 joins them.
+        public DataProcTests()
+        {
+            dataProc.setSetparam = setparam;
+            dataProc.reqDrawHeatmap += a =>
+            {
+                heatmaps.Add(a);
+                frameNumbers.Add(dataProc.getRadarDataRaw.h.frameNumber);
+            };
+            dataProc.getDataParam.SetDataProc = dataProc;
+            dataProc.getDataParam.initParam();
+        }
+
+        // As PbProc and the timer feed one frame.
+        private void feed(byte[] body)
+        {
+            dataProc.initCHeckHeader();
+            dataProc.setHeader(Frames.Header(body.Length, 1));
+            dataProc.RawData = body;
+            dataProc.IsDataProcEnd = false;
+            dataProc.rawDataProc(true);
+        }
+
+        [Fact]
+        public void CommandFileGivesBandwidthRangeBinAndAntennas()
+        {
+            var p = new Params();
+            p.parseCfg(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profile_1443_azimuth_heatmap.cfg")).ToList());
+
+            Assert.Equal(3.3634, p.Bw, 4);
+            Assert.Equal(0.0446, p.Rangebin, 4);
+            Assert.Equal(2, p.dataPath_numTxAzimAnt);
+            Assert.Equal(4, p.dataPath_numRxAnt);
+        }
+
+        [Fact]
+        public void FrameGivesSpectrumPeakAndHeatmapSpot()
+        {
+            double x = 0.5, z = 3.0;
+            int bin = (int)Math.Round(z / (Frames.PathPerBin / 2));
+            feed(Frames.Join(Frames.RangeProfile(bin), Frames.Heatmap(x, z)));
+
+            Assert.Equal(bin, dataProc.SpectrumList.IndexOf(dataProc.SpectrumList.Max()));
+            Assert.Single(heatmaps);
+            double[][] map = heatmaps[0];
+            int bx = 0, bz = 0;
+            for (int i = 0; i < map.Length; i++)
+            {
+                for (int j = 0; j < map[0].Length; j++)
+                {
+                    if (map[i][j] > map[bx][bz])
+                    {
+                        bx = i;
+                        bz = j;
+                    }
+                }
+            }
+            // grid: x -2 .. 2 in 160 steps, z 0 .. rangeMax in rangeMax * 20 steps
+            Assert.InRange(-2 + bx * 4.0 / 160, x - 0.05, x + 0.05);
+            Assert.InRange(bz * 0.05, z - 0.1, z + 0.1);
+        }
+
+        [Fact]
+        public void FrameWithTlvPastItsDataIsDropped()
+        {
+            byte[] heatmap = Frames.Heatmap(0, 2);
+            byte[] body = Frames.Join(Frames.RangeProfile(40), heatmap.Take(heatmap.Length / 2).ToArray());
+
+            feed(body);
+
+            Assert.Empty(heatmaps);
+            Assert.True(dataProc.IsDataProcEnd);
+        }
+
+        [Fact]
+        public void NoiseCancelTakesBackgroundAndClearRestoresIt()
+        {
+            byte[] body = Frames.Join(Frames.RangeProfile(60), Frames.Heatmap(-0.5, 2.7));
+            feed(body);
+            double peak = dataProc.SpectrumList[60];
+
+            dataProc.specCan();
+            feed(body);
+            Assert.Equal(0, dataProc.SpectrumList.Max(), 6);
+            Assert.Equal(0, heatmaps[1].Max(r => r.Max()), 6);
+
+            dataProc.specCanClear();
+            feed(body);
+            Assert.Equal(peak, dataProc.SpectrumList[60], 6);
+            Assert.Equal(heatmaps[0].Max(r => r.Max()), heatmaps[2].Max(r => r.Max()), 6);
+        }
+
+        [Fact]
+        public void PlaybackFindsFirstMarkerAndProcessesBothFrames()
+        {
+            string file = Path.GetTempFileName();
+            byte[] body = Frames.Join(Frames.RangeProfile(45), Frames.Heatmap(0.2, 2.0));
+            // junk holding a broken marker before the first frame
+            File.WriteAllBytes(file, Frames.Join(new byte[] { 0x11, 2, 1, 4, 0, 0x22 },
+                Frames.Header(body.Length, 1), body, Frames.Header(body.Length, 2), body));
+            setparam.fileNameRaw = file;
+            var pbProc = new PbProc();
+            pbProc.setSetparam = setparam;
+            pbProc.SetDataProc = dataProc;
+            dataProc.initCHeckHeader();
+
+            pbProc.startPbTask();
+            // the timer's part
+            for (int i = 0; i < 1000 && frameNumbers.Count < 2; i++)
+            {
+                Thread.Sleep(10);
+                dataProc.rawDataProc(true);
+            }
+            pbProc.ReqTaskEnd = true;
+            File.Delete(file);
+
+            Assert.Equal(new uint[] { 1, 2 }, frameNumbers);
+        }
+    }
+}
