@@ -148,7 +148,7 @@ def serve(board, folder, cli_num, data_num):
             now = time.monotonic()
             if board.started and not pending and now >= next_frame:
                 pending = board.frame(board.monitor)
-                next_frame += board.period
+                next_frame = max(next_frame + board.period, now)
             if pending:
                 try:
                     pending = pending[os.write(dat, pending):]
