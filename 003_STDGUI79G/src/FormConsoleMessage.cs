@@ -13,12 +13,13 @@ namespace STD_GUI_79G
         }
 
         /// <summary>
-        /// 応答を追加して すぐに再描画する (送信は UI スレッドで行われるため)
+        /// 応答を追加して メッセージループを一度回し すぐに表示する (送信は UI スレッドで行われるため)
         /// </summary>
         public void setMessage(string s)
         {
             textBoxMessage.AppendText(s);
             textBoxMessage.Refresh();
+            Application.DoEvents();
         }
     }
 }

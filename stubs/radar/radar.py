@@ -1,8 +1,9 @@
 #!/usr/bin/env python3
 # Stand-in for the 79 GHz radar sensor board (a device these machines lack).
-# It serves the board's two serial ports as pseudo-terminals linked as COM<n> in a folder
-# (the CLI port answers each command line; the data port sends frames while started), or it
-# writes a recording (.bin) of frames for the program's Viewer playback.
+# It serves the board's two serial ports as COM<n> in a folder: the CLI port, a linked
+# pseudo-terminal, answers each command line; the data port, a named pipe (it queues 64 KB, a
+# terminal only 4095 bytes, and a heatmap frame is about 9 KB), sends frames while started.
+# Or it writes a recording (.bin) of frames for the program's Viewer playback.
 # Every value is computed from reflectors given as x,z in metres.
 #
 #   radar.py [--dir DIR] [--cli 1] [--data 2] [-- x,z ...]
@@ -36,15 +37,16 @@ class Board:
         self.num_rx, self.num_tx = 4, 2
         self.num_bins, self.range_bin = 256, 0.0446
         self.period = 0.1
-        self.monitor = [1, 1, 1, 0, 0, 1]
+        self.monitor = [1, 1, 1, 1, 0, 1]
         self.started = False
         self.frame_number = 0
 
     def command(self, line):
-        """Takes one CLI line and returns the board's reply."""
+        r"""Takes one CLI line and returns the board's reply (lines end in \n: the program's
+        console turns each into \r\n)."""
         w = line.split()
         if not w or w[0].startswith("%"):
-            return line + "\r\n" + PROMPT
+            return line + "\n" + PROMPT
         if w[0] == "channelCfg":
             self.num_rx, self.num_tx = bits(int(w[1])), bits(int(w[2]))
         elif w[0] == "profileCfg":
@@ -61,7 +63,7 @@ class Board:
             self.started = True
         elif w[0] == "sensorStop":
             self.started = False
-        return line + "\r\nDone\r\n" + PROMPT
+        return line + "\nDone\n" + PROMPT
 
     def spectrum(self):
         """Linear magnitude of each range bin: a noise floor and a sinc peak a reflector."""
@@ -123,10 +125,18 @@ def link_pty(folder, num):
     return master, slave, path
 
 
+def make_pipe(folder, num):
+    path = os.path.join(folder, "COM%d" % num)
+    if os.path.lexists(path):
+        os.remove(path)
+    os.mkfifo(path)
+    # read-write: the open does not wait for the program, and writes never fail for lack of a reader
+    return os.open(path, os.O_RDWR | os.O_NONBLOCK), path
+
+
 def serve(board, folder, cli_num, data_num):
     cli, cli_slave, cli_path = link_pty(folder, cli_num)
-    dat, dat_slave, dat_path = link_pty(folder, data_num)
-    os.set_blocking(dat, False)
+    dat, dat_path = make_pipe(folder, data_num)
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     print("CLI port %s, data port %s" % (cli_path, dat_path), flush=True)
     line, pending, next_frame = b"", b"", time.monotonic()
@@ -140,7 +150,7 @@ def serve(board, folder, cli_num, data_num):
                     cmd = cmd.decode(errors="replace").strip()
                     print("> " + cmd, flush=True)
                     was_started = board.started
-                    os.write(cli, (board.command(cmd) + "\r\n").encode())
+                    os.write(cli, (board.command(cmd) + "\n").encode())
                     if not board.started:
                         pending = b""
                     elif not was_started:
