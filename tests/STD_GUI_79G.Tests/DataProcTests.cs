@@ -58,7 +58,12 @@ namespace STD_GUI_79G.Tests
 
             Assert.Equal(bin, dataProc.SpectrumList.IndexOf(dataProc.SpectrumList.Max()));
             Assert.Single(heatmaps);
-            double[][] map = heatmaps[0];
+            assertPeakAt(heatmaps[0], x, z);
+        }
+
+        // The largest value of map[x][z] lies at the reflector's cell.
+        private static void assertPeakAt(double[][] map, double x, double z)
+        {
             int bx = 0, bz = 0;
             for (int i = 0; i < map.Length; i++)
             {
@@ -74,6 +79,38 @@ namespace STD_GUI_79G.Tests
             // grid: x -2 .. 2 in 160 steps, z 0 .. rangeMax in rangeMax * 20 steps
             Assert.InRange(-2 + bx * 4.0 / 160, x - 0.05, x + 0.05);
             Assert.InRange(bz * 0.05, z - 0.1, z + 0.1);
+        }
+
+        [Fact]
+        public void HeatmapSaveWritesFramesOnceTheSetTimeHasPassed()
+        {
+            setparam.saveHeatMapTm = 1;
+            DateTime start = DateTime.Now;
+            dataProc.saveHeatMap(true);
+            // the <date>_<time>.csv that saveHeatMap names, within the second of the call
+            string[] names = new[] { start, DateTime.Now }.Select(t => t.ToString("yyyyMMdd_HHmmss") + ".csv").Distinct().ToArray();
+
+            feed(Frames.Join(Frames.RangeProfile(40), Frames.Heatmap(0.5, 2.0)));
+            Assert.DoesNotContain(names, File.Exists);
+
+            Thread.Sleep(1100);
+            feed(Frames.Join(Frames.RangeProfile(60), Frames.Heatmap(-0.6, 3.0)));
+            // written on a task: header, then for each frame a time line, 161 map rows and a blank line
+            string[] lines = new string[0];
+            for (int i = 0; i < 500 && lines.Length < 1 + 2 * 163; i++)
+            {
+                Thread.Sleep(10);
+                try { lines = names.Where(File.Exists).Select(File.ReadAllLines).FirstOrDefault() ?? lines; }
+                catch (IOException) { }
+            }
+            Array.ForEach(names, File.Delete);
+
+            Assert.Equal(1 + 2 * 163, lines.Length);
+            Assert.Equal("201 x 161,numData: 2", lines[0]);
+            var maps = new[] { 1, 164 }.Select(k => lines.Skip(k + 1).Take(161)
+                .Select(r => r.TrimEnd(',').Split(',').Select(double.Parse).ToArray()).ToArray()).ToArray();
+            assertPeakAt(maps[0], 0.5, 2.0);
+            assertPeakAt(maps[1], -0.6, 3.0);
         }
 
         [Fact]
