@@ -105,8 +105,8 @@ namespace STD_GUI_79G
         public UInt32 tag;
         public UInt32 length;
         /// <summary>
-        /// Outer list is per range bin, and each inner list holds complex samples. Inner lists may
-        /// differ in length, because nothing here enforces equal sizes.
+        /// Outer list is per antenna pair, and each inner list holds its complex sample of every range
+        /// bin. Inner lists may differ in length, because nothing here enforces equal sizes.
         /// </summary>
         public List<AzimuthStaticHeatmapRangeFft> ahf = new List<AzimuthStaticHeatmapRangeFft>();
     }

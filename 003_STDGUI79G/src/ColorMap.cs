@@ -89,10 +89,10 @@ namespace STD_GUI_79G
             }
             else if (temp >= 1280)
             {
-                c.B = (temp - 1280) / 255.0;
+                c.B = (temp - 1280);
                 if(c.B > 255) c.B = 255.0;
                 c.B /= 255.0;                 
-                c.G = (temp - 1280) / 255.0;
+                c.G = (temp - 1280);
                 if(c.G > 128) c.G = 128.0;
                 c.G /= 255.0;
                 c.R = 1.0;

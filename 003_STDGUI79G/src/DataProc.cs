@@ -69,6 +69,8 @@ namespace STD_GUI_79G
         public int DataProcError { get; set; }
 
         int dataerrcnt = 0;
+        // 受信スレッドとデータ処理(タイマー)で共有するデータの排他用
+        private object dataLock = new object();
 
         uint num_antennas;
         public List<AzimuthStaticHeatmapRangeFft> heatmapRawList;
@@ -295,6 +297,12 @@ namespace STD_GUI_79G
                 }
             }
 
+            // 不正なパケットは呼び出し元に知らせる
+            if (pos < 0)
+            {
+                DataProcError = pos;
+                retVal = pos;
+            }
                 IsProcessing = false;
             initCHeckHeader();
             return retVal;
@@ -485,9 +493,9 @@ namespace STD_GUI_79G
 
             if (sw.ElapsedMilliseconds / 1000 >= setparam.saveHeatMapTm|| setparam.saveHeatMapTm == 0)
             {
+                issave = false;
                 Task.Run(() =>
                 {
-                    issave = false;
                     saveFileHeatMap();
                 }
                  );
@@ -952,6 +960,8 @@ namespace STD_GUI_79G
                             break;
                         }
                     }
+                    // デバイスの応答を待つ
+                    System.Threading.Thread.Sleep(5);
                 }
             }
             return retVal;
@@ -982,7 +992,10 @@ namespace STD_GUI_79G
                 else
                 {
                     System.Threading.Thread.Sleep(10);
-                    dataCheck();
+                    lock (dataLock)
+                    {
+                        dataCheck();
+                    }
                 }
             }
         }
@@ -1036,14 +1049,15 @@ namespace STD_GUI_79G
                 }
                 else if (ByteNum >= totalPacketLen)
                 {
-                    // データ受信したので再送信カウントをクリア
-                    dataRcvCHeckCnt = 0;
-                    byte[] inBufferSerial = new byte[ByteNum];
-                    //シリアルポートに受信データを溜めいれた分を読む
-                    this.serialPortDat.Read(inBufferSerial, 0, ByteNum);
-                    writeRawData(inBufferSerial);
+                    // 前のパケットの処理が終わるまで読まない 次のパケットはヘッダーから読む
                     if (isDataProcEnd)
                     {
+                        // データ受信したので再送信カウントをクリア
+                        dataRcvCHeckCnt = 0;
+                        byte[] inBufferSerial = new byte[totalPacketLen];
+                        //シリアルポートに受信データを溜めいれた分からこのパケット分だけ読む
+                        this.serialPortDat.Read(inBufferSerial, 0, (int)totalPacketLen);
+                        writeRawData(inBufferSerial);
                         rawData = new byte[inBufferSerial.Length];
                         Array.Copy(inBufferSerial, rawData, rawData.Length);
                         isDataProcEnd = false;
@@ -1081,19 +1095,22 @@ namespace STD_GUI_79G
         /// <param name="isViewer">Viewerプログラムの実行時　シリアルデータの送信なし trueの場合</param>
         public void rawDataProc(bool isViewer)
         {
-            dataRcvCHeckCnt++;
-            if (dataRcvCHeckCnt > 18)
+            lock (dataLock)
             {
-                dataRcvCHeckCnt = 0;
-                if (isViewer == false)
+                dataRcvCHeckCnt++;
+                if (dataRcvCHeckCnt > 18)
                 {
-                    cmdRaderStart();
+                    dataRcvCHeckCnt = 0;
+                    if (isViewer == false)
+                    {
+                        cmdRaderStart();
+                    }
                 }
-            }
-            if (isDataProcEnd == false)
-            {
-                dataProc(rawData);
-                isDataProcEnd = true;
+                if (isDataProcEnd == false)
+                {
+                    dataProc(rawData);
+                    isDataProcEnd = true;
+                }
             }
         }
         /// <summary>

@@ -65,6 +65,8 @@ namespace STD_GUI_79G {
 
         private void FormDetect_FormClosed(object sender, FormClosedEventArgs e) {
             formDetect = null;
+            // The zone is judged only while the window is open, so its last zone is dropped.
+            judgeDataNum = -1;
         }
 
         private void DataProc_reqDrawHeatmap(double[][] a) {

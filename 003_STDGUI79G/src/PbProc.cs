@@ -87,7 +87,8 @@ namespace STD_GUI_79G
                     }
                     else
                     {
-                        iMatchstep = 0;
+                        // A 02 that breaks the marker may itself start it.
+                        iMatchstep = bHeaderCheck[0] == (byte)2 ? 1 : 0;
                     }
                 }
                 else if (iMatchstep == 2)
@@ -98,7 +99,7 @@ namespace STD_GUI_79G
                     }
                     else
                     {
-                        iMatchstep = 0;
+                        iMatchstep = bHeaderCheck[0] == (byte)2 ? 1 : 0;
                     }
                 }
                 else if (iMatchstep == 3)
@@ -114,7 +115,7 @@ namespace STD_GUI_79G
                     }
                     else
                     {
-                        iMatchstep = 0;
+                        iMatchstep = bHeaderCheck[0] == (byte)2 ? 1 : 0;
                     }
                 }
 

@@ -35,6 +35,7 @@ namespace STD_GUI_79G
 
         private void UserControlHeatmap_Load(object sender, EventArgs e)
         {
+            myDoubleBuffer?.Dispose();
             myDoubleBuffer = new DoubleBuffer(pictureBox1);
         }
 
@@ -81,6 +82,7 @@ namespace STD_GUI_79G
                     SolidBrush br = new SolidBrush(Color.FromArgb((int)(col.R * 255), (int)(col.G * 255), (int)(col.B * 255)));
 
                     g.FillRectangle(br, j * iScaleX, iYmax - i * iScaleY, iScaleX, iScaleY);
+                    br.Dispose();
                 }
             }
 
@@ -95,6 +97,7 @@ namespace STD_GUI_79G
                 heatMapJudge.heatMapHudge(heatmap, judgeColor);
 
             }
+            g.Dispose();
 
             if (formHeatmap != null)
             {

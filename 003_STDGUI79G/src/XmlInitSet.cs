@@ -9,9 +9,10 @@ namespace STD_GUI_79G
         {
             XmlSerializer serializer = new XmlSerializer(typeof(Setparam));
             // Throws if the file is missing, and cls is then not returned to the caller.
-            FileStream fileStream = new FileStream(fileName, FileMode.Open);
-            cls = (Setparam)serializer.Deserialize(fileStream); //XML文字列から復元
-            fileStream.Close();
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+            {
+                cls = (Setparam)serializer.Deserialize(fileStream); //XML文字列から復元
+            }
         }
 
         public void writeXmlInitfile(Setparam cls, string fileName)

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace STD_GUI_79G.Tests
@@ -111,6 +113,68 @@ namespace STD_GUI_79G.Tests
                 .Select(r => r.TrimEnd(',').Split(',').Select(double.Parse).ToArray()).ToArray()).ToArray();
             assertPeakAt(maps[0], 0.5, 2.0);
             assertPeakAt(maps[1], -0.6, 3.0);
+        }
+
+        [Fact]
+        public void LiveFramesArrivingTogetherAreEachProcessed()
+        {
+            string path = Ports.Fifo();
+            var port = new SerialPort(path);
+            port.Open();
+            dataProc.SerialPortDat = port;
+            byte[] body1 = Frames.Join(Frames.RangeProfile(40), Frames.Heatmap(0.5, 2.0));
+            byte[] body2 = Frames.Join(Frames.RangeProfile(60), Frames.Heatmap(-0.6, 3.0));
+            // the board has sent two frames before the program reads any
+            byte[] sent = Frames.Join(Frames.Header(body1.Length, 1), body1, Frames.Header(body2.Length, 2), body2);
+            using (var board = new FileStream(path, FileMode.Open, FileAccess.Write))
+            {
+                board.Write(sent, 0, sent.Length);
+            }
+
+            // as Start and the timer of a busy window do
+            dataProc.initCHeckHeader();
+            dataProc.startDataTask();
+            for (int i = 0; i < 100 && frameNumbers.Count < 2; i++)
+            {
+                Thread.Sleep(50);
+                dataProc.rawDataProc(false);
+            }
+            dataProc.endDataTask();
+            Thread.Sleep(50);
+            port.Close();
+            File.Delete(path);
+
+            Assert.Equal(new uint[] { 1, 2 }, frameNumbers);
+            assertPeakAt(heatmaps[1], -0.6, 3.0);
+        }
+
+        [Fact]
+        public void TuningCommandTakesTheBoardsReply()
+        {
+            string name;
+            int board = Ports.Pty(out name);
+            var port = new SerialPort(name);
+            port.Open();
+            dataProc.SerialPortCfg = port;
+            // the board answers a few milliseconds after the line
+            Task<string> line = Task.Run(() =>
+            {
+                string l = Ports.ReadLine(board);
+                Thread.Sleep(30);
+                Ports.Write(board, l + "\nDone\nodsDemo:/>\n");
+                return l;
+            });
+            setparam.RttRemoveCl = true;
+
+            dataProc.sendRttCommand(Constants.RTT_CMD_CLUTTER);
+            Thread.Sleep(100);
+            int left = port.BytesToRead;
+            port.Close();
+            Ports.Close(board);
+
+            Assert.Equal("clutterRemoval -1 1", line.Result);
+            // nothing of the reply is left to be taken as the next command's
+            Assert.Equal(0, left);
         }
 
         [Fact]

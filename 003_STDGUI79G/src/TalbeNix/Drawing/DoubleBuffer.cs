@@ -8,6 +8,7 @@ namespace TalbeNix.Drawing
 	{
 	    private readonly Control _Control;
 	    private BufferedGraphics myBuffer;
+	    private Graphics myGraphics;
 
 		/// <summary>
 		/// Callers draw into Graphics; Refresh and each Paint copy the buffer, sized to
@@ -20,7 +21,8 @@ namespace TalbeNix.Drawing
 			Dispose();
 
             var context = BufferedGraphicsManager.Current;
-            myBuffer = context.Allocate(control.CreateGraphics(),control.DisplayRectangle);
+            myGraphics = control.CreateGraphics();
+            myBuffer = context.Allocate(myGraphics,control.DisplayRectangle);
 			_Control.Paint += Paint;
 		}
 
@@ -36,6 +38,12 @@ namespace TalbeNix.Drawing
 			{
 				myBuffer.Dispose();
 				myBuffer = null;
+			}
+			// The buffer renders onto this Graphics, so it goes after the buffer.
+			if( myGraphics != null )
+			{
+				myGraphics.Dispose();
+				myGraphics = null;
 			}
             _Control.Paint -= Paint;
 		}
