@@ -187,7 +187,7 @@ def main():
     ap.add_argument("--record", metavar="FILE", help="write a recording for Viewer playback instead")
     ap.add_argument("--frames", type=int, default=20)
     ap.add_argument("--cfg", default=os.path.join(os.path.dirname(os.path.abspath(__file__)),
-                                                  "..", "..", "003_STDGUI79G", "profile_1443_azimuth_heatmap.cfg"))
+                                                  "..", "..", "STD_GUI_79G", "profile_1443_azimuth_heatmap.cfg"))
     ap.add_argument("reflectors", nargs="*", default=["0.3,2.0"], help="x,z in metres (put -- before a negative x)")
     a = ap.parse_args()
     board = Board([tuple(float(v) for v in t.split(",")) for t in a.reflectors])

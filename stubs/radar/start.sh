@@ -4,7 +4,7 @@
 #   stubs/radar/start.sh [x,z ...]      (reflectors in metres; COM numbers from the Setting dialog)
 set -eu
 here="$(cd "$(dirname "$0")" && pwd)"
-run="$here/../../003_STDGUI79G/bin/Debug/net48"
+run="$here/../../STD_GUI_79G/bin/Debug/net48"
 gcc -shared -fPIC -o "$here/ptyshim.so" "$here/ptyshim.c" -ldl
 cli=$(sed -n 's:.*<iUserComNum>\(.*\)</iUserComNum>.*:\1:p' "$run/setting/init.xml" 2>/dev/null || true)
 dat=$(sed -n 's:.*<iDataComNum>\(.*\)</iDataComNum>.*:\1:p' "$run/setting/init.xml" 2>/dev/null || true)
