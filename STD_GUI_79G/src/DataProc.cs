@@ -256,7 +256,7 @@ namespace STD_GUI_79G
                     break;
                 }
 
-                if (stype == 1)//list of detected objects
+                if (stype == Constants.TAG_ListOfDetectedObject)//list of detected objects
                 {
                     // 1 ends with continue
                     pos = setDataListOfDetectedObject(bdata, pos);
@@ -266,27 +266,27 @@ namespace STD_GUI_79G
                     }
                     continue;
                 }
-                else if (stype == 2)//Range Profile 2
+                else if (stype == Constants.TAG_RangeProfile)//Range Profile 2
                 {
                     pos = setDataRangeProfile(bdata, pos);
                 }
-                else if (stype == 3)//Noize Floor 3
+                else if (stype == Constants.TAG_NoizeFloorProfile)//Noize Floor 3
                 {
                     pos = setDataNoizeFloorProfile(bdata, pos);
                 }
-                else if (stype == 4)//azimuthStaticHeatMap  4
+                else if (stype == Constants.TAG_AzimuthStaticHeatmap)//azimuthStaticHeatMap  4
                 {
                     pos = setDataAzimuthStaticHeatmap(bdata, pos);
                 }
-                else if (stype == 5)//rangeDopplerHeatMap  5
+                else if (stype == Constants.TAG_RangeDopplerHeatmap)//rangeDopplerHeatMap  5
                 {
                     pos = setDataRangeDopplerHeatmap(bdata, pos);
                 }
-                else if (stype == 6)//statsInformation  6
+                else if (stype == Constants.TAG_StatsInformation)//statsInformation  6
                 {
                     pos = setDataStatsInformation(bdata, pos);
                 }
-                else if (stype == 7)// 7 unknown0007
+                else if (stype == Constants.TAG_xxx0007)// 7 unknown0007
                 {
                     pos = setxxx0007(bdata, pos);
                 }
@@ -311,7 +311,7 @@ namespace STD_GUI_79G
         private int setDataStatsInformation(byte[] bdata, int pos)
         {
             UInt32 dat32;
-            radarDataRaw.sinfo.tag = 6;
+            radarDataRaw.sinfo.tag = Constants.TAG_StatsInformation;
 
             dat32 = BitConverter.ToUInt32(bdata, pos);
             radarDataRaw.sinfo.length = dat32;
@@ -351,7 +351,7 @@ namespace STD_GUI_79G
         private int setxxx0007(byte[] bdata, int pos)
         {
             UInt32 dat32;
-            radarDataRaw.sinfo.tag = 7;
+            radarDataRaw.sinfo.tag = Constants.TAG_xxx0007;
 
             dat32 = BitConverter.ToUInt32(bdata, pos);
             pos += 4;
@@ -369,7 +369,7 @@ namespace STD_GUI_79G
         {
             UInt32 dat32;
 
-            radarDataRaw.rdhm.tag = 5;
+            radarDataRaw.rdhm.tag = Constants.TAG_RangeDopplerHeatmap;
 
             dat32 = BitConverter.ToUInt32(bdata, pos);
             radarDataRaw.rdhm.length = dat32;
@@ -384,7 +384,7 @@ namespace STD_GUI_79G
         {
             UInt32 dat32;
 
-            radarDataRaw.ahm.tag = 4;
+            radarDataRaw.ahm.tag = Constants.TAG_AzimuthStaticHeatmap;
             dat32 = BitConverter.ToUInt32(bdata, pos);
             radarDataRaw.ahm.length = dat32;
             pos += 4;
@@ -532,7 +532,7 @@ namespace STD_GUI_79G
         private int setDataNoizeFloorProfile(byte[] bdata, int pos)
         {
             UInt32 dat32;
-            radarDataRaw.nfp.tag = 3;
+            radarDataRaw.nfp.tag = Constants.TAG_NoizeFloorProfile;
 
             dat32 = BitConverter.ToUInt32(bdata, pos);
             radarDataRaw.nfp.length = dat32;
@@ -557,7 +557,7 @@ namespace STD_GUI_79G
         {
             string swuff = "";
             string r = "";
-            if (num == 0)
+            if (num == Constants.RTT_CMD_RANGE)
             {
                 swuff = "cfarCfg -1 0 2 8 4 3 0 ";
                 swuff += setparam.RttCfarThresh.ToString() + " ";
@@ -570,7 +570,7 @@ namespace STD_GUI_79G
                     swuff += "0";
                 }
             }
-            else if (num == 1)
+            else if (num == Constants.RTT_CMD_DOPPLER)
             {
                 swuff = "cfarCfg -1 1 0 4 2 3 1 ";
                 swuff += setparam.RttDplThresh.ToString() + " ";
@@ -645,7 +645,7 @@ namespace STD_GUI_79G
         private int setDataRangeProfile(byte[] bdata, int pos)
         {
             UInt32 dat32;
-            radarDataRaw.rp.tag = 2;
+            radarDataRaw.rp.tag = Constants.TAG_RangeProfile;
 
             dat32 = BitConverter.ToUInt32(bdata, pos);
             radarDataRaw.rp.length = dat32;
@@ -736,7 +736,7 @@ namespace STD_GUI_79G
             else
             {
                 UInt32 dat32;
-                radarDataRaw.ldo.tag = 1;
+                radarDataRaw.ldo.tag = Constants.TAG_ListOfDetectedObject;
 
                 dat32 = BitConverter.ToUInt32(bdata, pos);
                 radarDataRaw.ldo.length = dat32;
@@ -791,7 +791,7 @@ namespace STD_GUI_79G
         private int setDataListOfDetectedObject1843(byte[] bdata, int pos)
         {
             UInt32 dat32;
-            radarDataRaw.ldo.tag = 1;
+            radarDataRaw.ldo.tag = Constants.TAG_ListOfDetectedObject;
 
             dat32 = BitConverter.ToUInt32(bdata, pos);
             radarDataRaw.ldo.length = dat32;
