@@ -61,8 +61,8 @@ namespace STD_GUI_79G
         bool issave = false;
         uint totalPacketLen = 0;
         bool isDataSave = false;
-        string sDataFileNmae = "";
-        int dataRcvCHeckCnt = 0;
+        string sDataFileName = "";
+        int dataRcvCheckCnt = 0;
 
         bool isDataProcEnd = true;
         public bool DataLength { get; set; }
@@ -98,7 +98,7 @@ namespace STD_GUI_79G
         public bool CheckHeader { get { return checkHeader; } set { checkHeader = value; } }
         public bool CheckSubFrame { get { return checkSubFrame; } set { checkSubFrame = value; } }
         public byte[] RawData { get { return rawData; } set { rawData = value; } }
-        public void initCHeckHeader()
+        public void initCheckHeader()
         {
             checkHeader = true;
             checkSubFrame = true;
@@ -116,10 +116,10 @@ namespace STD_GUI_79G
 
         // データ保存 true の時 生データを保存するため
         public bool IsDataSave { get { return isDataSave; } set { isDataSave = value; } }
-        public string SDataFileName { set { sDataFileNmae = value; } }
+        public string SDataFileName { set { sDataFileName = value; } }
 
         // データ計測カウント
-        public int DataRcvCHeckCnt { get { return dataRcvCHeckCnt; } set { dataRcvCHeckCnt = value; } }
+        public int DataRcvCheckCnt { get { return dataRcvCheckCnt; } set { dataRcvCheckCnt = value; } }
         //　データ受信時 データプロセス終了
         // false の場合 例外
         public bool IsDataProcEnd { get { return isDataProcEnd; } set { isDataProcEnd = value; } }
@@ -304,7 +304,7 @@ namespace STD_GUI_79G
                 retVal = pos;
             }
                 IsProcessing = false;
-            initCHeckHeader();
+            initCheckHeader();
             return retVal;
         }
         // stype 6 が来た場合処理
@@ -453,11 +453,11 @@ namespace STD_GUI_79G
             //　　計測レンジ logスケールか　リニアスケールか　legnth
             if (setparam.isRangeLog == false)
             {
-                azimuthStaticHeatmapProc.makeHeatmapsaize(-2, 2, 0, 0, -0, setparam.rangeMax, 160, 0, setparam.rangeMax * 20, setparam.levelThresh);
+                azimuthStaticHeatmapProc.makeHeatmapSize(-2, 2, 0, 0, -0, setparam.rangeMax, 160, 0, setparam.rangeMax * 20, setparam.levelThresh);
             }
             else
             {
-                azimuthStaticHeatmapProc.makeHeatmapsaize(-2, 2, 0, 0, -0, setparam.rangeMax, 160, 0, setparam.rangeMax * 20, setparam.levelThreshLog);
+                azimuthStaticHeatmapProc.makeHeatmapSize(-2, 2, 0, 0, -0, setparam.rangeMax, 160, 0, setparam.rangeMax * 20, setparam.levelThreshLog);
             }
 
             // Heatmap仮のデータ保存
@@ -555,47 +555,47 @@ namespace STD_GUI_79G
         /// <param name="num">0: range cfar, 1: doppler cfar, それ以外: clutterRemoval</param>
         public void sendRttCommand(int num)
         {
-            string swuff = "";
+            string ssend = "";
             string r = "";
             if (num == Constants.RTT_CMD_RANGE)
             {
-                swuff = "cfarCfg -1 0 2 8 4 3 0 ";
-                swuff += setparam.RttCfarThresh.ToString() + " ";
+                ssend = "cfarCfg -1 0 2 8 4 3 0 ";
+                ssend += setparam.RttCfarThresh.ToString() + " ";
                 if (setparam.RttRangeDir)
                 {
-                    swuff += "1";
+                    ssend += "1";
                 }
                 else
                 {
-                    swuff += "0";
+                    ssend += "0";
                 }
             }
             else if (num == Constants.RTT_CMD_DOPPLER)
             {
-                swuff = "cfarCfg -1 1 0 4 2 3 1 ";
-                swuff += setparam.RttDplThresh.ToString() + " ";
+                ssend = "cfarCfg -1 1 0 4 2 3 1 ";
+                ssend += setparam.RttDplThresh.ToString() + " ";
                 if (setparam.RttDplDir)
                 {
-                    swuff += "1";
+                    ssend += "1";
                 }
                 else
                 {
-                    swuff += "0";
+                    ssend += "0";
                 }
             }
             else
             {
-                swuff = "clutterRemoval -1 ";
+                ssend = "clutterRemoval -1 ";
                 if (setparam.RttRemoveCl)
                 {
-                    swuff += "1";
+                    ssend += "1";
                 }
                 else
                 {
-                    swuff += "0";
+                    ssend += "0";
                 }
             }
-            serialSendwAck(swuff, ref r);
+            serialSendwAck(ssend, ref r);
             System.Threading.Thread.Sleep(5);
         }
         /**
@@ -1053,7 +1053,7 @@ namespace STD_GUI_79G
                     if (isDataProcEnd)
                     {
                         // データ受信したので再送信カウントをクリア
-                        dataRcvCHeckCnt = 0;
+                        dataRcvCheckCnt = 0;
                         byte[] inBufferSerial = new byte[totalPacketLen];
                         //シリアルポートに受信データを溜めいれた分からこのパケット分だけ読む
                         this.serialPortDat.Read(inBufferSerial, 0, (int)totalPacketLen);
@@ -1083,7 +1083,7 @@ namespace STD_GUI_79G
         {
             if (isDataSave)
             {
-                System.IO.FileStream fs = new System.IO.FileStream(sDataFileNmae, System.IO.FileMode.Append, System.IO.FileAccess.Write);
+                System.IO.FileStream fs = new System.IO.FileStream(sDataFileName, System.IO.FileMode.Append, System.IO.FileAccess.Write);
                 fs.Write(rawdat, 0, rawdat.Length);
                 fs.Close();
             }
@@ -1097,13 +1097,13 @@ namespace STD_GUI_79G
         {
             lock (dataLock)
             {
-                dataRcvCHeckCnt++;
-                if (dataRcvCHeckCnt > 18)
+                dataRcvCheckCnt++;
+                if (dataRcvCheckCnt > 18)
                 {
-                    dataRcvCHeckCnt = 0;
+                    dataRcvCheckCnt = 0;
                     if (isViewer == false)
                     {
-                        cmdRaderStart();
+                        cmdRadarStart();
                     }
                 }
                 if (isDataProcEnd == false)
@@ -1117,7 +1117,7 @@ namespace STD_GUI_79G
         ///　データが受信できなくなった時　設定ファイルを再送信する
         /// シリアルデータ受信スレッドから実行される
         /// </summary>
-        private void cmdRaderStart()
+        private void cmdRadarStart()
         {
             string s = "";
             if (System.IO.File.Exists(setparam.fileNameCfg))

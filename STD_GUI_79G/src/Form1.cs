@@ -158,7 +158,7 @@ namespace STD_GUI_79G {
                     pbProc.setSetparam = setparam;
                     pbProc.SetDataProc = dataProc;
                 }
-                dataProc.initCHeckHeader();
+                dataProc.initCheckHeader();
                 pbProc.startPbTask();
             }
             else {
@@ -168,7 +168,7 @@ namespace STD_GUI_79G {
                 // The sensor is configured only when both ports opened; the data task starts
                 // either way.
                 if (serialPortCfg.IsOpen && serialPortDat.IsOpen) {
-                    dataProc.initCHeckHeader();
+                    dataProc.initCheckHeader();
                     if (dataProc.xwrInitCmd(setparam.fileNameCfg) != 0) {
                         return;
                     }
@@ -493,7 +493,7 @@ namespace STD_GUI_79G {
             if (formHeatmap == null) {
                 formHeatmap = new FormHeatmap();
                 formHeatmap.FormClosed += FormHeatmap_FormClosed;
-                formHeatmap.req11SceneCSV += FormHeatmap_req11SceneCSV;
+                formHeatmap.req1SceneCSV += FormHeatmap_req1SceneCSV;
 
                 // The heatmap control draws into this window, so the link is set here and cleared
                 // again when the window closes.
@@ -504,26 +504,26 @@ namespace STD_GUI_79G {
             }
         }
 
-        private void FormHeatmap_req11SceneCSV() {
+        private void FormHeatmap_req1SceneCSV() {
             make1SceneCsv();
         }
 
         private void make1SceneCsv() {
 
             #region filename
-            string nowffile = "data";
+            string nowFile = "data";
 
             DateTime dt = DateTime.Now;
             // The time stamp has second resolution, so two saves in the same second share a folder
             // and, since the writer appends, the same file.
             string nowTime = dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00") + "_" + dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00");
-            nowffile = Path.Combine(nowffile, nowTime);
-            if (!Directory.Exists(nowffile)) {
-                Directory.CreateDirectory(nowffile);
+            nowFile = Path.Combine(nowFile, nowTime);
+            if (!Directory.Exists(nowFile)) {
+                Directory.CreateDirectory(nowFile);
             }
-            nowffile = Path.Combine(nowffile, nowTime);
+            nowFile = Path.Combine(nowFile, nowTime);
 
-            nowffile = nowffile + "_1.csv";
+            nowFile = nowFile + "_1.csv";
             #endregion
             #region make strting
             StringBuilder sb = new StringBuilder();
@@ -544,7 +544,7 @@ namespace STD_GUI_79G {
             // UTF-8
             Encoding utf8 = Encoding.GetEncoding("UTF-8");
             // CSVファイル出力先のパス名を設定
-            using (StreamWriter sw = new StreamWriter(nowffile, true, utf8)) {
+            using (StreamWriter sw = new StreamWriter(nowFile, true, utf8)) {
                 StringBuilder sb2 = new StringBuilder();
                 // The header gives the real block and the imaginary block one column per range
                 // bin, matching the row layout.
@@ -577,7 +577,7 @@ namespace STD_GUI_79G {
                 formPrefs.setSetparam = setparam;
                 formPrefs.reqSetChart += FormPrefs_reqSetChart;
                 formPrefs.FormClosing += FormPrefs_FormClosing;
-                formPrefs.reqNoiseCance += FormPrefs_reqNoiseCance;
+                formPrefs.reqNoiseCancel += FormPrefs_reqNoiseCancel;
                 formPrefs.reqNoiseCancelClear += FormPrefs_reqNoiseCancelClear;
                 formPrefs.sendRealTimeTuningCommand += FormPrefs_sendRealTimeTuningCommand;
                 formPrefs.changeDetEnable += FormPrefs_changeDetEnable;
@@ -597,7 +597,7 @@ namespace STD_GUI_79G {
             dataProc.specCanClear();
         }
 
-        private void FormPrefs_reqNoiseCance() {
+        private void FormPrefs_reqNoiseCancel() {
             dataProc.specCan();
         }
 
@@ -627,19 +627,19 @@ namespace STD_GUI_79G {
             // The button toggles recording; each new recording gets a fresh time-stamped folder
             // and .bin name.
             if (!dataProc.IsDataSave) {
-                string nowffile = "data";
+                string nowFile = "data";
 
                 DateTime dt = DateTime.Now;
                 string nowTime = dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00") + "_" + dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00");
-                nowffile = Path.Combine(nowffile, nowTime);
-                if (!Directory.Exists(nowffile)) {
-                    Directory.CreateDirectory(nowffile);
+                nowFile = Path.Combine(nowFile, nowTime);
+                if (!Directory.Exists(nowFile)) {
+                    Directory.CreateDirectory(nowFile);
                 }
-                nowffile = Path.Combine(nowffile, nowTime);
+                nowFile = Path.Combine(nowFile, nowTime);
 
-                nowffile = nowffile + ".bin";
+                nowFile = nowFile + ".bin";
 
-                dataProc.SDataFileName = nowffile;
+                dataProc.SDataFileName = nowFile;
                 dataProc.IsDataSave = true;
 
                 buttonRawSave.BackColor = System.Drawing.Color.OrangeRed;

@@ -14,9 +14,9 @@ namespace STD_GUI_79G
         public Setparam setSetparam { set { setparam = value; } }
 
         //1シーンの CSV 保存要求
-        public delegate void req11SceneCSVHandler();
+        public delegate void req1SceneCSVHandler();
         //イベント
-        public event req11SceneCSVHandler req11SceneCSV;
+        public event req1SceneCSVHandler req1SceneCSV;
 
         public FormHeatmap()
         {
@@ -54,9 +54,9 @@ namespace STD_GUI_79G
 
         private void button1SceneCsv_Click(object sender, EventArgs e)
         {
-            if (req11SceneCSV != null)
+            if (req1SceneCSV != null)
             {
-                this.req11SceneCSV();
+                this.req1SceneCSV();
             }
         }
     }

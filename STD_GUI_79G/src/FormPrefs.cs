@@ -15,13 +15,13 @@ namespace STD_GUI_79G
 
         //イベント 画面側のデリゲート定義
         public delegate void reqSetChartHandler();
-        public delegate void reqNoiseCanceHandler();
+        public delegate void reqNoiseCancelHandler();
         public delegate void reqNoiseCancelClearHandler();
         public delegate void changeDetEnableHandler();
         public delegate void sendRealTimeTuningCommandHandler(int num);
         //イベント
         public event reqSetChartHandler reqSetChart;
-        public event reqNoiseCanceHandler reqNoiseCance;
+        public event reqNoiseCancelHandler reqNoiseCancel;
         public event reqNoiseCancelClearHandler reqNoiseCancelClear;
         public event changeDetEnableHandler changeDetEnable;
         public event sendRealTimeTuningCommandHandler sendRealTimeTuningCommand;
@@ -111,9 +111,9 @@ namespace STD_GUI_79G
 
         private void buttonNoiseCancel_Click(object sender, EventArgs e)
         {
-            if (reqNoiseCance != null)
+            if (reqNoiseCancel != null)
             {
-                this.reqNoiseCance();
+                this.reqNoiseCancel();
             }
         }
 

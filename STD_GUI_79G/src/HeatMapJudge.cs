@@ -51,7 +51,7 @@ namespace STD_GUI_79G
         /// <summary>
         /// heatmap[x][z] の最大値があるメッシュを judgeColor で囲む
         /// </summary>
-        public void heatMapHudge(double[][] heatmap, Color judgeColor)
+        public void heatMapJudge(double[][] heatmap, Color judgeColor)
         {
             int maxX = 0;
             int maxZ = 0;

@@ -214,7 +214,7 @@ namespace STD_GUI_79G
                 {
                     if (dataProc.IsDataProcEnd)
                     {
-                        dataProc.DataRcvCHeckCnt = 0;
+                        dataProc.DataRcvCheckCnt = 0;
 
                         byte[] bRead = new byte[(int)dataProc.TotalPacketLen];
                         iLen = fs.Read(bRead, 0, Math.Min(bRead.Length, remain));

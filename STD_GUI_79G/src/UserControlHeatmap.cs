@@ -94,7 +94,7 @@ namespace STD_GUI_79G
 
             if (judgeDataNum >= 0)
             {
-                heatMapJudge.heatMapHudge(heatmap, judgeColor);
+                heatMapJudge.heatMapJudge(heatmap, judgeColor);
 
             }
             g.Dispose();

@@ -32,7 +32,7 @@ namespace STD_GUI_79G.Tests
         // As PbProc and the timer feed one frame.
         private void feed(byte[] body)
         {
-            dataProc.initCHeckHeader();
+            dataProc.initCheckHeader();
             dataProc.setHeader(Frames.Header(body.Length, 1));
             dataProc.RawData = body;
             dataProc.IsDataProcEnd = false;
@@ -132,7 +132,7 @@ namespace STD_GUI_79G.Tests
             }
 
             // as Start and the timer of a busy window do
-            dataProc.initCHeckHeader();
+            dataProc.initCheckHeader();
             dataProc.startDataTask();
             for (int i = 0; i < 100 && frameNumbers.Count < 2; i++)
             {
@@ -219,7 +219,7 @@ namespace STD_GUI_79G.Tests
             var pbProc = new PbProc();
             pbProc.setSetparam = setparam;
             pbProc.SetDataProc = dataProc;
-            dataProc.initCHeckHeader();
+            dataProc.initCheckHeader();
 
             pbProc.startPbTask();
             // the timer's part

@@ -55,7 +55,7 @@ namespace STD_GUI_79G.Tests
             judge.setMesh(320, 600, 8, 20);
             judge.makeMapJudgeLine(g, 320, 600);
 
-            judge.heatMapHudge(map, Color.Gold);
+            judge.heatMapJudge(map, Color.Gold);
             g.Flush();
 
             // x = 200 px lies in column 5 (200 .. 240), z = 180 px up in row 6 (390 .. 420)

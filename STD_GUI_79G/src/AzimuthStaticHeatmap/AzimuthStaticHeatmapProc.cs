@@ -59,7 +59,7 @@ namespace AzimuthStaticHeatmap
 
 
         /// <summary>
-        /// Subtracts a stored background map from the current map in place. Call makeHeatmapsaize
+        /// Subtracts a stored background map from the current map in place. Call makeHeatmapSize
         /// first, because the map is null until then.
         /// </summary>
         public void specCan2D(ref double[][] speccandata2d)
@@ -89,7 +89,7 @@ namespace AzimuthStaticHeatmap
         }
 
 
-        public void makeHeatmapsaize(double _xmin, double _xmax, double _ymin, double _ymax, double _zmin, double _zmax, int _xnum, int _ynum, int _znum, int levelThresh)
+        public void makeHeatmapSize(double _xmin, double _xmax, double _ymin, double _ymax, double _zmin, double _zmax, int _xnum, int _ynum, int _znum, int levelThresh)
         {
             xmin = _xmin;
             xmax = _xmax;
