@@ -45,11 +45,11 @@ namespace STD_GUI_79G
             this.panel3 = new System.Windows.Forms.Panel();
             this.buttonCsvSave = new System.Windows.Forms.Button();
             this.panel4 = new System.Windows.Forms.Panel();
-            this.button2 = new System.Windows.Forms.Button();
+            this.buttonDetect = new System.Windows.Forms.Button();
             this.checkBoxViewer = new System.Windows.Forms.CheckBox();
             this.panel5 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonHeatmap = new System.Windows.Forms.Button();
             this.panel18 = new System.Windows.Forms.Panel();
             this.buttonGraphSet = new System.Windows.Forms.Button();
             this.panel16 = new System.Windows.Forms.Panel();
@@ -76,11 +76,11 @@ namespace STD_GUI_79G
             this.panel23.Controls.Add(this.panel3);
             this.panel23.Controls.Add(this.buttonCsvSave);
             this.panel23.Controls.Add(this.panel4);
-            this.panel23.Controls.Add(this.button2);
+            this.panel23.Controls.Add(this.buttonDetect);
             this.panel23.Controls.Add(this.checkBoxViewer);
             this.panel23.Controls.Add(this.panel5);
             this.panel23.Controls.Add(this.panel2);
-            this.panel23.Controls.Add(this.button1);
+            this.panel23.Controls.Add(this.buttonHeatmap);
             this.panel23.Controls.Add(this.panel18);
             this.panel23.Controls.Add(this.buttonGraphSet);
             this.panel23.Controls.Add(this.panel16);
@@ -114,7 +114,7 @@ namespace STD_GUI_79G
             this.buttonRawSave.TabIndex = 40;
             this.buttonRawSave.Text = "Raw Save";
             this.buttonRawSave.UseVisualStyleBackColor = false;
-            this.buttonRawSave.Click += new System.EventHandler(this.button2_Click_1);
+            this.buttonRawSave.Click += new System.EventHandler(this.buttonRawSave_Click);
             // 
             // panel3
             // 
@@ -145,18 +145,18 @@ namespace STD_GUI_79G
             this.panel4.Size = new System.Drawing.Size(17, 26);
             this.panel4.TabIndex = 41;
             // 
-            // button2
+            // buttonDetect
             // 
-            this.button2.BackColor = System.Drawing.Color.MediumSeaGreen;
-            this.button2.Dock = System.Windows.Forms.DockStyle.Left;
-            this.button2.ForeColor = System.Drawing.Color.White;
-            this.button2.Location = new System.Drawing.Point(333, 2);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 26);
-            this.button2.TabIndex = 44;
-            this.button2.Text = "Detect";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click_2);
+            this.buttonDetect.BackColor = System.Drawing.Color.MediumSeaGreen;
+            this.buttonDetect.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonDetect.ForeColor = System.Drawing.Color.White;
+            this.buttonDetect.Location = new System.Drawing.Point(333, 2);
+            this.buttonDetect.Name = "buttonDetect";
+            this.buttonDetect.Size = new System.Drawing.Size(75, 26);
+            this.buttonDetect.TabIndex = 44;
+            this.buttonDetect.Text = "Detect";
+            this.buttonDetect.UseVisualStyleBackColor = false;
+            this.buttonDetect.Click += new System.EventHandler(this.buttonDetect_Click);
             // 
             // checkBoxViewer
             // 
@@ -187,18 +187,18 @@ namespace STD_GUI_79G
             this.panel2.Size = new System.Drawing.Size(22, 26);
             this.panel2.TabIndex = 39;
             // 
-            // button1
+            // buttonHeatmap
             // 
-            this.button1.BackColor = System.Drawing.Color.CadetBlue;
-            this.button1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.button1.ForeColor = System.Drawing.Color.White;
-            this.button1.Location = new System.Drawing.Point(236, 2);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 26);
-            this.button1.TabIndex = 35;
-            this.button1.Text = "Heatmap";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonHeatmap.BackColor = System.Drawing.Color.CadetBlue;
+            this.buttonHeatmap.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonHeatmap.ForeColor = System.Drawing.Color.White;
+            this.buttonHeatmap.Location = new System.Drawing.Point(236, 2);
+            this.buttonHeatmap.Name = "buttonHeatmap";
+            this.buttonHeatmap.Size = new System.Drawing.Size(75, 26);
+            this.buttonHeatmap.TabIndex = 35;
+            this.buttonHeatmap.Text = "Heatmap";
+            this.buttonHeatmap.UseVisualStyleBackColor = false;
+            this.buttonHeatmap.Click += new System.EventHandler(this.buttonHeatmap_Click);
             // 
             // panel18
             // 
@@ -404,7 +404,7 @@ namespace STD_GUI_79G
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.DataVisualization.Charting.Chart chart1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonHeatmap;
         private System.Windows.Forms.Panel panel16;
         private System.Windows.Forms.Panel panel18;
         private System.Windows.Forms.Button buttonGraphSet;
@@ -414,7 +414,7 @@ namespace STD_GUI_79G
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.CheckBox checkBoxViewer;
         private System.Windows.Forms.Panel panel5;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button buttonDetect;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel panel6;
     }

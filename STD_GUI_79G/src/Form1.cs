@@ -485,7 +485,7 @@ namespace STD_GUI_79G {
             }
         }
 
-        private void button1_Click(object sender, EventArgs e) {
+        private void buttonHeatmap_Click(object sender, EventArgs e) {
             openHeatMap();
         }
 
@@ -567,10 +567,6 @@ namespace STD_GUI_79G {
             userControlHeatmap.setFormHeatmap = null;
         }
 
-        private void button2_Click(object sender, EventArgs e) {
-            openPrefs();
-        }
-
         private void openPrefs() {
             if (formPrefs == null) {
                 formPrefs = new FormPrefs();
@@ -620,7 +616,7 @@ namespace STD_GUI_79G {
             dataProc.saveHeatMap(true);
         }
 
-        private void button2_Click_1(object sender, EventArgs e) {
+        private void buttonRawSave_Click(object sender, EventArgs e) {
             setDataSave();
         }
         private void setDataSave() {
@@ -666,7 +662,7 @@ namespace STD_GUI_79G {
             }
         }
 
-        private void button2_Click_2(object sender, EventArgs e) {
+        private void buttonDetect_Click(object sender, EventArgs e) {
             openFormDetect();
         }
     }
