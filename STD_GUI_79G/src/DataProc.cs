@@ -418,12 +418,6 @@ namespace STD_GUI_79G
             // 計算値に取り入れた
             for (int ant = 0; ant < num_antennas; ant++)
             {
-                List<double> test = new List<double>();
-                for (int rng = 0; rng < range_fft_size; rng++)
-                {
-                    double a = Math.Abs(radarDataRaw.ahm.ahf[ant].ah[rng].imag * radarDataRaw.ahm.ahf[ant].ah[rng].real);
-                    test.Add(a);
-                }
                 heatmapRawList.Add(radarDataRaw.ahm.ahf[ant]);
             }
 
@@ -468,18 +462,6 @@ namespace STD_GUI_79G
             azimuthStaticHeatmapProc.specCan2D(ref speccandata2d);
             //先に記述したイベントにおり、画面のイベントハンドラを呼び出す。
             this.reqDrawHeatmap(azimuthStaticHeatmapProc.Heatmap_a);
-
-            //画像用
-            List<short> iD = new List<short>();
-            List<short> iR = new List<short>();
-            if (num_antennas > 3)
-            {
-                for (int rng = 0; rng < range_fft_size; rng++)
-                {
-                    iD.Add(radarDataRaw.ahm.ahf[3].ah[rng].imag);
-                    iR.Add(radarDataRaw.ahm.ahf[3].ah[rng].real);
-                }
-            }
 
             return pos;
         }

@@ -2,7 +2,6 @@ using STD_GUI_79G;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Numerics;
 
 namespace AzimuthStaticHeatmap
 {
@@ -166,23 +165,6 @@ namespace AzimuthStaticHeatmap
             // The size of one range bin is 3e8 * (256/256) / 3.3634e9, about 0.0892 m of
             // round-trip path.
             var range = ce * ((double)ADCkSampleNum / oneFMcycleSampleNum) / (PRI);
-            double[] freq = new double[oneFMcycleSampleNum];
-            for (int i = 0; i < freq.Length; i++)
-            {
-                freq[i] = i * (range / 2.0);
-            }
-
-            double[] number = new double[SKY_num];
-            for (int i = 0; i < number.Length; i++)
-            {
-                number[i] = i + 1;
-            }
-
-            double[] distance_estimation_all = new double[SKY_num];
-            for (int i = 0; i < distance_estimation_all.Length; i++)
-            {
-                distance_estimation_all[i] = ((i + 1) * freq[i]);
-            }
 
             // There is one entry per transmitter, so at most two transmitters are supported.
             double[] fai_tx_fix = new double[2] { 0, 0 };
@@ -269,8 +251,6 @@ namespace AzimuthStaticHeatmap
                         var ffti_tmp = fftrs_all[k] * b2 + fftis_all[k] * a2;
                         fftrs_all[k] = fftr_tmp;
                         fftis_all[k] = ffti_tmp;
-
-                        new Complex(0, fai_fix[k]);
                     }
 
 
