@@ -54,7 +54,7 @@ namespace STD_GUI_79G
                 v = vmax;
 
             // v = vmax/2 gives 700, so B = (767 - 700)/255 ≈ 0.26 and G = 1.
-            double temp = (double)((1400.0 * v) / vmax);
+            double temp = (1400.0 * v) / vmax;
             // Each 256-wide band ramps one channel: black to blue, cyan, green, yellow, red, then
             // a final band above 1280.
             if (temp < 256)

@@ -105,7 +105,6 @@ namespace STD_GUI_79G {
         }
 
         private void restoreSettingData() {
-            string[] cfgFiles = Directory.GetFiles(".", "*.cfg");
             serialSearch();
         }
 
@@ -356,7 +355,7 @@ namespace STD_GUI_79G {
             // with no target it stays empty.
             chart1.Series[7].Points.Clear();
             if (indicatorProc.ListTargetInfo.Count > 0) {
-                DataPoint dp = new DataPoint(indicatorProc.ListTargetInfo[0].dist, (double)indicatorProc.ListTargetInfo[0].level);
+                DataPoint dp = new DataPoint(indicatorProc.ListTargetInfo[0].dist, indicatorProc.ListTargetInfo[0].level);
                 chart1.Series[7].Points.Add(dp);
                 DataPoint dp2 = new DataPoint(indicatorProc.ListTargetInfo[0].dist, 0);
                 chart1.Series[7].Points.Add(dp2);

@@ -63,8 +63,7 @@ namespace STD_GUI_79G
             readpos = 0;
 
             FileStream fs = new FileStream(setparam.fileNameRaw, FileMode.Open, FileAccess.Read);
-            int len = (int)fs.Length;
-            remain = len;
+            remain = (int)fs.Length;
 
             byte[] bHeaderCheck = new byte[1];
 
@@ -74,37 +73,37 @@ namespace STD_GUI_79G
 
                 if (iMatchstep == 0)
                 {
-                    if (bHeaderCheck[0] == (byte)2)
+                    if (bHeaderCheck[0] == 2)
                     {
                         iMatchstep += 1;
                     }
                 }
                 else if (iMatchstep == 1)
                 {
-                    if (bHeaderCheck[0] == (byte)1)
+                    if (bHeaderCheck[0] == 1)
                     {
                         iMatchstep += 1;
                     }
                     else
                     {
                         // A 02 that breaks the marker may itself start it.
-                        iMatchstep = bHeaderCheck[0] == (byte)2 ? 1 : 0;
+                        iMatchstep = bHeaderCheck[0] == 2 ? 1 : 0;
                     }
                 }
                 else if (iMatchstep == 2)
                 {
-                    if (bHeaderCheck[0] == (byte)4)
+                    if (bHeaderCheck[0] == 4)
                     {
                         iMatchstep += 1;
                     }
                     else
                     {
-                        iMatchstep = bHeaderCheck[0] == (byte)2 ? 1 : 0;
+                        iMatchstep = bHeaderCheck[0] == 2 ? 1 : 0;
                     }
                 }
                 else if (iMatchstep == 3)
                 {
-                    if (bHeaderCheck[0] == (byte)3)
+                    if (bHeaderCheck[0] == 3)
                     {
                         // The three earlier marker bytes were already counted, so rewind over them
                         // and make playback start at the marker itself.
@@ -115,7 +114,7 @@ namespace STD_GUI_79G
                     }
                     else
                     {
-                        iMatchstep = bHeaderCheck[0] == (byte)2 ? 1 : 0;
+                        iMatchstep = bHeaderCheck[0] == 2 ? 1 : 0;
                     }
                 }
 
@@ -216,7 +215,7 @@ namespace STD_GUI_79G
                     {
                         dataProc.DataRcvCheckCnt = 0;
 
-                        byte[] bRead = new byte[(int)dataProc.TotalPacketLen];
+                        byte[] bRead = new byte[dataProc.TotalPacketLen];
                         iLen = fs.Read(bRead, 0, Math.Min(bRead.Length, remain));
 
                         readpos += iLen;
